@@ -153,6 +153,9 @@ namespace ElreVio
 
                 StringFormat lineFormat = new StringFormat();
                 lineFormat.Alignment = StringAlignment.Far;
+                // Mono's printer graphics clip text to its layout rectangle in the wrong units, which
+                // would drop the weights from the slip.
+                lineFormat.FormatFlags = StringFormatFlags.NoClip;
 
                 y = top + (totalLines * (hFont.GetHeight(e.Graphics) + 5));
                 e.Graphics.DrawString("1. Tartım ", bFont, blackBrush, left, y, new StringFormat());

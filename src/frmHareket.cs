@@ -229,8 +229,8 @@ namespace ElreVio
                     DataRowView drView = (DataRowView)kantarhareketlistBindingSource.Current;
                     if (drView != null && drView.Row != null)
                     {
-                        dsGenel.aracRow row = drView.Row as dsGenel.aracRow;
-                        plaka = row.PlakaNo;
+                        dsGenel.kantar_hareket_listRow row = drView.Row as dsGenel.kantar_hareket_listRow;
+                        plaka = row.Plaka;
                         Close();
                     }
                 }
@@ -306,7 +306,7 @@ namespace ElreVio
                 objDbCommand = objDbConnection.CreateCommand();
                 objDbCommand.Transaction = objDbTransaction;
                 objDbCommand.CommandText = @"delete from kantar_hareket where Id = "+dbOperations.getAppropriateParamName("id");
-                objDbCommand.Parameters.Add(dbOperations.createParameter("id", ParameterDirection.Input, DbType.String, id));
+                objDbCommand.Parameters.Add(dbOperations.createParameter("id", ParameterDirection.Input, DbType.Int32, id));
                 objDbCommand.ExecuteNonQuery();
                 objDbTransaction.Commit();
                 fillHareket("");

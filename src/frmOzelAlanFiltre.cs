@@ -105,7 +105,7 @@ namespace ElreVio
             this.tableLayoutPanel1.Controls.Add(this.txtOzelAlan2, 1, 1);
             this.tableLayoutPanel1.Controls.Add(this.txtOzelAlan3, 1, 2);
             this.tableLayoutPanel1.Controls.Add(this.txtOzelAlan4, 1, 3);
-            this.tableLayoutPanel1.Controls.Add(this.flowLayoutPanel4, 1, 4);
+            this.tableLayoutPanel1.Controls.Add(this.flowLayoutPanel4, 0, 5);
             this.tableLayoutPanel1.Dock = System.Windows.Forms.DockStyle.Fill;
             this.tableLayoutPanel1.Location = new System.Drawing.Point(0, 0);
             this.tableLayoutPanel1.Name = "tableLayoutPanel1";
