@@ -1,5 +1,4 @@
 using System;
-using System.ComponentModel;
 using System.Data;
 using System.Data.Common;
 using System.Drawing;
@@ -21,7 +20,6 @@ namespace ElreVio
         /// </summary>
         private const int KANTAR_ID = 1;
 
-        private IContainer components;
         private TableLayoutPanel tableLayoutPanel1;
         private Label lblPlaka;
         private TextBox txtPlaka;
@@ -47,15 +45,6 @@ namespace ElreVio
         private Constants.TartimTip tartimTip;
         private int? id;
         private dsGenel.kantar_hareket_listRow hareketRow;
-
-        protected override void Dispose(bool disposing)
-        {
-            if (disposing && components != null)
-            {
-                components.Dispose();
-            }
-            base.Dispose(disposing);
-        }
 
         private void InitializeComponent()
         {
