@@ -39,9 +39,37 @@ namespace ElreVio
             }
         }
 
-        public class ayarlarDataTable : DataTable
+        /// <summary>
+        /// A table whose rows are TRow, made by newRow.
+        /// </summary>
+        public abstract class dsGenelTable<TRow> : DataTable where TRow : DataRow
         {
-            public ayarlarDataTable() : base("ayarlar")
+            private Func<DataRowBuilder, TRow> newRow;
+
+            protected dsGenelTable(string tableName, Func<DataRowBuilder, TRow> newRow) : base(tableName)
+            {
+                this.newRow = newRow;
+            }
+
+            public TRow this[int index]
+            {
+                get { return (TRow)Rows[index]; }
+            }
+
+            protected override Type GetRowType()
+            {
+                return typeof(TRow);
+            }
+
+            protected override DataRow NewRowFromBuilder(DataRowBuilder builder)
+            {
+                return newRow(builder);
+            }
+        }
+
+        public class ayarlarDataTable : dsGenelTable<ayarlarRow>
+        {
+            public ayarlarDataTable() : base("ayarlar", builder => new ayarlarRow(builder))
             {
                 for (int i = 1; i <= 4; i++)
                 {
@@ -57,21 +85,6 @@ namespace ElreVio
                 {
                     Columns.Add("OzelAlan" + i, typeof(string));
                 }
-            }
-
-            public ayarlarRow this[int index]
-            {
-                get { return (ayarlarRow)Rows[index]; }
-            }
-
-            protected override Type GetRowType()
-            {
-                return typeof(ayarlarRow);
-            }
-
-            protected override DataRow NewRowFromBuilder(DataRowBuilder builder)
-            {
-                return new ayarlarRow(builder);
             }
         }
 
@@ -102,9 +115,9 @@ namespace ElreVio
             public bool IsDipNot2Null() { return IsNull("DipNot2"); }
         }
 
-        public class kantar_hareket_listDataTable : DataTable
+        public class kantar_hareket_listDataTable : dsGenelTable<kantar_hareket_listRow>
         {
-            public kantar_hareket_listDataTable() : base("kantar_hareket_list")
+            public kantar_hareket_listDataTable() : base("kantar_hareket_list", builder => new kantar_hareket_listRow(builder))
             {
                 Columns.Add("Id", typeof(int));
                 Columns.Add("KantarId", typeof(int));
@@ -125,21 +138,6 @@ namespace ElreVio
                 {
                     Columns.Add("OzelAlan" + i, typeof(string));
                 }
-            }
-
-            public kantar_hareket_listRow this[int index]
-            {
-                get { return (kantar_hareket_listRow)Rows[index]; }
-            }
-
-            protected override Type GetRowType()
-            {
-                return typeof(kantar_hareket_listRow);
-            }
-
-            protected override DataRow NewRowFromBuilder(DataRowBuilder builder)
-            {
-                return new kantar_hareket_listRow(builder);
             }
         }
 
