@@ -72,8 +72,8 @@ namespace ElreVio.Tests
         }
 
         /// <summary>
-        /// A key pressed on the control: its KeyDown handlers run, the form's first where it
-        /// has KeyPreview.
+        /// A key pressed on the control: its KeyDown handlers run. On a form with KeyPreview
+        /// this is where the keyboard sends every key first.
         /// </summary>
         public static void Press(Control control, Keys key)
         {
