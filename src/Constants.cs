@@ -29,6 +29,8 @@ namespace ElreVio
             DbConnection cnn = null;
             DbCommand cmd = null;
             DbDataAdapter adp = null;
+            Font hFont = null, bFont = null, fSmallFont = null;
+            SolidBrush blackBrush = null;
             dsGenel.kantar_hareket_listDataTable dt = new dsGenel.kantar_hareket_listDataTable();
             try
             {
@@ -58,10 +60,10 @@ namespace ElreVio
                 float left = e.PageSettings.Margins.Left;
                 float top = e.PageSettings.Margins.Top;
                 float w = 135f;
-                Font hFont = new Font("Arial", 10f);
-                Font bFont = new Font("Arial", 13f, FontStyle.Bold);
-                Font fSmallFont = new Font("Arial", 7f);
-                SolidBrush blackBrush = new SolidBrush(Color.Black);
+                hFont = new Font("Arial", 10f);
+                bFont = new Font("Arial", 13f, FontStyle.Bold);
+                fSmallFont = new Font("Arial", 7f);
+                blackBrush = new SolidBrush(Color.Black);
                 int count = Convert.ToInt32(Math.Floor((float)e.MarginBounds.Height / (float)hFont.GetHeight(e.Graphics)));
 
                 if (!ayarRow.IsFisBasligi1Null())
@@ -69,6 +71,7 @@ namespace ElreVio
                     y = top + (totalLines * hFont.GetHeight(e.Graphics));
                     Font bFont1 = new Font("Arial", (float)ayarRow.FisBasligiBoyut1);
                     e.Graphics.DrawString(ayarRow.FisBasligi1, bFont1, blackBrush, left + 60, y, new StringFormat());
+                    bFont1.Dispose();
                     totalLines++;
                 }
 
@@ -78,6 +81,7 @@ namespace ElreVio
                     y = top + (totalLines * hFont.GetHeight(e.Graphics));
                     Font bFont1 = new Font("Arial", (float)ayarRow.FisBasligiBoyut2);
                     e.Graphics.DrawString(ayarRow.FisBasligi2, bFont1, blackBrush, left + 60, y, new StringFormat());
+                    bFont1.Dispose();
                     totalLines++;
                 }
                 if (!ayarRow.IsFisBasligi3Null())
@@ -86,6 +90,7 @@ namespace ElreVio
                     y = top + (totalLines * hFont.GetHeight(e.Graphics));
                     Font bFont1 = new Font("Arial", (float)ayarRow.FisBasligiBoyut3);
                     e.Graphics.DrawString(ayarRow.FisBasligi3, bFont1, blackBrush, left + 60, y, new StringFormat());
+                    bFont1.Dispose();
                     totalLines++;
                 }
 
@@ -96,6 +101,7 @@ namespace ElreVio
                     Font bFont1 = new Font("Arial", (float)ayarRow.FisBasligiBoyut4);
 
                     e.Graphics.DrawString(ayarRow.FisBasligi4, bFont1, blackBrush, left + 60, y, new StringFormat());
+                    bFont1.Dispose();
                     totalLines++;
                 }
 
@@ -180,6 +186,7 @@ namespace ElreVio
                 {
                     Font f1 = new Font("Arial", (float)ayarRow.DipNotBoyut1);
                     e.Graphics.DrawString(ayarRow.DipNot1, f1, blackBrush, left, y, new StringFormat());
+                    f1.Dispose();
                     totalLines ++;
                 }
                 if (!ayarRow.IsDipNot2Null())
@@ -187,9 +194,9 @@ namespace ElreVio
                     Font f2 = new Font("Arial", (float)ayarRow.DipNotBoyut2);
                     y = top + (totalLines * (hFont.GetHeight(e.Graphics) + 5));
                     e.Graphics.DrawString(ayarRow.DipNot2, f2, blackBrush, left, y, new StringFormat());
+                    f2.Dispose();
                     totalLines++;
                 }
-                blackBrush.Dispose();
             }
             catch (Exception ex)
             {
@@ -202,6 +209,10 @@ namespace ElreVio
                     if (adp != null) adp.Dispose();
                     if (cmd != null) cmd.Dispose();
                     if (cnn != null) cnn.Dispose();
+                    if (blackBrush != null) blackBrush.Dispose();
+                    if (hFont != null) hFont.Dispose();
+                    if (bFont != null) bFont.Dispose();
+                    if (fSmallFont != null) fSmallFont.Dispose();
                 }
                 catch { }
             }
@@ -220,7 +231,7 @@ namespace ElreVio
         public static void doLineFeed(string printerName, int n)
         {
             char newLine = (char)10;
-            RawPrinterHelper.SendStringToPrinter(printerName, newLine.ToString());
+            RawPrinterHelper.SendStringToPrinter(printerName, new string(newLine, n));
         }
 
         public static bool LicenseCheck(int param1, int param2)

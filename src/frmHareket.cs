@@ -69,6 +69,10 @@ namespace ElreVio
                 MessageBox.Show(ex.Message);
                 this.Close();
             }
+            finally {
+                if (objDbCommand != null) objDbCommand.Dispose();
+                if (objDbConnection != null) objDbConnection.Dispose();
+            }
         }
 
         
@@ -313,10 +317,10 @@ namespace ElreVio
             }
             catch (Exception ex)
             {
-                if (objDbTransaction != null) objDbTransaction.Dispose();
                 throw ex;
             }
             finally {
+                if (objDbTransaction != null) objDbTransaction.Dispose();
                 if (objDbCommand != null) objDbCommand.Dispose();
                 if (objDbConnection != null) objDbConnection.Dispose();
                 if (adapter != null) adapter.Dispose();
