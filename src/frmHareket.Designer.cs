@@ -35,7 +35,7 @@ namespace ElreVio
             System.Windows.Forms.DataGridViewCellStyle dataGridViewCellStyle4 = new System.Windows.Forms.DataGridViewCellStyle();
             System.ComponentModel.ComponentResourceManager resources = new System.ComponentModel.ComponentResourceManager(typeof(frmHareket));
             this.tableLayoutPanel1 = new System.Windows.Forms.TableLayoutPanel();
-            this.dgvAraclar = new System.Windows.Forms.DataGridView();
+            this.dgvHareket = new System.Windows.Forms.DataGridView();
             this.noDataGridViewTextBoxColumn = new System.Windows.Forms.DataGridViewTextBoxColumn();
             this.tarih1DataGridViewTextBoxColumn = new System.Windows.Forms.DataGridViewTextBoxColumn();
             this.tarih2DataGridViewTextBoxColumn = new System.Windows.Forms.DataGridViewTextBoxColumn();
@@ -67,7 +67,7 @@ namespace ElreVio
             this.dateTimePicker1 = new System.Windows.Forms.DateTimePicker();
             this.printerEtiket = new System.Drawing.Printing.PrintDocument();
             this.tableLayoutPanel1.SuspendLayout();
-            ((System.ComponentModel.ISupportInitialize)(this.dgvAraclar)).BeginInit();
+            ((System.ComponentModel.ISupportInitialize)(this.dgvHareket)).BeginInit();
             ((System.ComponentModel.ISupportInitialize)(this.kantarhareketlistBindingSource)).BeginInit();
             ((System.ComponentModel.ISupportInitialize)(this.dsGenel)).BeginInit();
             this.flowLayoutPanel1.SuspendLayout();
@@ -80,7 +80,7 @@ namespace ElreVio
             this.tableLayoutPanel1.ColumnCount = 2;
             this.tableLayoutPanel1.ColumnStyles.Add(new System.Windows.Forms.ColumnStyle(System.Windows.Forms.SizeType.Percent, 14.15929F));
             this.tableLayoutPanel1.ColumnStyles.Add(new System.Windows.Forms.ColumnStyle(System.Windows.Forms.SizeType.Percent, 85.84071F));
-            this.tableLayoutPanel1.Controls.Add(this.dgvAraclar, 0, 1);
+            this.tableLayoutPanel1.Controls.Add(this.dgvHareket, 0, 1);
             this.tableLayoutPanel1.Controls.Add(this.flowLayoutPanel1, 1, 0);
             this.tableLayoutPanel1.Controls.Add(this.flowLayoutPanelTarih, 0, 0);
             this.tableLayoutPanel1.Dock = System.Windows.Forms.DockStyle.Fill;
@@ -93,13 +93,13 @@ namespace ElreVio
             this.tableLayoutPanel1.Size = new System.Drawing.Size(1017, 460);
             this.tableLayoutPanel1.TabIndex = 0;
             // 
-            // dgvAraclar
+            // dgvHareket
             // 
-            this.dgvAraclar.AllowUserToAddRows = false;
-            this.dgvAraclar.AllowUserToDeleteRows = false;
-            this.dgvAraclar.AutoGenerateColumns = false;
-            this.dgvAraclar.AutoSizeColumnsMode = System.Windows.Forms.DataGridViewAutoSizeColumnsMode.Fill;
-            this.dgvAraclar.BackgroundColor = System.Drawing.Color.FloralWhite;
+            this.dgvHareket.AllowUserToAddRows = false;
+            this.dgvHareket.AllowUserToDeleteRows = false;
+            this.dgvHareket.AutoGenerateColumns = false;
+            this.dgvHareket.AutoSizeColumnsMode = System.Windows.Forms.DataGridViewAutoSizeColumnsMode.Fill;
+            this.dgvHareket.BackgroundColor = System.Drawing.Color.FloralWhite;
             dataGridViewCellStyle1.Alignment = System.Windows.Forms.DataGridViewContentAlignment.MiddleLeft;
             dataGridViewCellStyle1.BackColor = System.Drawing.Color.SteelBlue;
             dataGridViewCellStyle1.Font = new System.Drawing.Font("Tahoma", 9.75F, System.Drawing.FontStyle.Bold, System.Drawing.GraphicsUnit.Point, ((byte)(162)));
@@ -107,9 +107,9 @@ namespace ElreVio
             dataGridViewCellStyle1.SelectionBackColor = System.Drawing.SystemColors.Highlight;
             dataGridViewCellStyle1.SelectionForeColor = System.Drawing.SystemColors.HighlightText;
             dataGridViewCellStyle1.WrapMode = System.Windows.Forms.DataGridViewTriState.True;
-            this.dgvAraclar.ColumnHeadersDefaultCellStyle = dataGridViewCellStyle1;
-            this.dgvAraclar.ColumnHeadersHeightSizeMode = System.Windows.Forms.DataGridViewColumnHeadersHeightSizeMode.AutoSize;
-            this.dgvAraclar.Columns.AddRange(new System.Windows.Forms.DataGridViewColumn[] {
+            this.dgvHareket.ColumnHeadersDefaultCellStyle = dataGridViewCellStyle1;
+            this.dgvHareket.ColumnHeadersHeightSizeMode = System.Windows.Forms.DataGridViewColumnHeadersHeightSizeMode.AutoSize;
+            this.dgvHareket.Columns.AddRange(new System.Windows.Forms.DataGridViewColumn[] {
             this.noDataGridViewTextBoxColumn,
             this.tarih1DataGridViewTextBoxColumn,
             this.tarih2DataGridViewTextBoxColumn,
@@ -127,19 +127,19 @@ namespace ElreVio
             this.ozelAlan6DataGridViewTextBoxColumn,
             this.ozelAlan7DataGridViewTextBoxColumn,
             this.ozelAlan8DataGridViewTextBoxColumn});
-            this.tableLayoutPanel1.SetColumnSpan(this.dgvAraclar, 2);
-            this.dgvAraclar.DataSource = this.kantarhareketlistBindingSource;
-            this.dgvAraclar.Dock = System.Windows.Forms.DockStyle.Fill;
-            this.dgvAraclar.Location = new System.Drawing.Point(3, 60);
-            this.dgvAraclar.MultiSelect = false;
-            this.dgvAraclar.Name = "dgvAraclar";
-            this.dgvAraclar.ReadOnly = true;
-            this.dgvAraclar.SelectionMode = System.Windows.Forms.DataGridViewSelectionMode.FullRowSelect;
-            this.dgvAraclar.Size = new System.Drawing.Size(1011, 397);
-            this.dgvAraclar.TabIndex = 15;
-            this.dgvAraclar.CellDoubleClick += new System.Windows.Forms.DataGridViewCellEventHandler(this.dgvAraclar_CellDoubleClick);
-            this.dgvAraclar.DoubleClick += new System.EventHandler(this.dgvAraclar_DoubleClick);
-            this.dgvAraclar.KeyDown += new System.Windows.Forms.KeyEventHandler(this.dgvAraclar_KeyDown);
+            this.tableLayoutPanel1.SetColumnSpan(this.dgvHareket, 2);
+            this.dgvHareket.DataSource = this.kantarhareketlistBindingSource;
+            this.dgvHareket.Dock = System.Windows.Forms.DockStyle.Fill;
+            this.dgvHareket.Location = new System.Drawing.Point(3, 60);
+            this.dgvHareket.MultiSelect = false;
+            this.dgvHareket.Name = "dgvHareket";
+            this.dgvHareket.ReadOnly = true;
+            this.dgvHareket.SelectionMode = System.Windows.Forms.DataGridViewSelectionMode.FullRowSelect;
+            this.dgvHareket.Size = new System.Drawing.Size(1011, 397);
+            this.dgvHareket.TabIndex = 15;
+            this.dgvHareket.CellDoubleClick += new System.Windows.Forms.DataGridViewCellEventHandler(this.dgvHareket_CellDoubleClick);
+            this.dgvHareket.DoubleClick += new System.EventHandler(this.dgvHareket_DoubleClick);
+            this.dgvHareket.KeyDown += new System.Windows.Forms.KeyEventHandler(this.dgvHareket_KeyDown);
             // 
             // noDataGridViewTextBoxColumn
             // 
@@ -346,7 +346,7 @@ namespace ElreVio
             this.btnTartimSabit.Text = "F3 - SABİT DARALI TARTIM";
             this.btnTartimSabit.TextImageRelation = System.Windows.Forms.TextImageRelation.ImageBeforeText;
             this.btnTartimSabit.UseVisualStyleBackColor = true;
-            this.btnTartimSabit.Click += new System.EventHandler(this.btnSil_Click);
+            this.btnTartimSabit.Click += new System.EventHandler(this.btnTartimSabit_Click);
             // 
             // btnDuzelt
             // 
@@ -376,7 +376,7 @@ namespace ElreVio
             this.btnSil.Text = "DEL - SİL";
             this.btnSil.TextImageRelation = System.Windows.Forms.TextImageRelation.ImageBeforeText;
             this.btnSil.UseVisualStyleBackColor = true;
-            this.btnSil.Click += new System.EventHandler(this.btnSil_Click_1);
+            this.btnSil.Click += new System.EventHandler(this.btnSil_Click);
             // 
             // btnYazdir
             // 
@@ -439,12 +439,12 @@ namespace ElreVio
             this.Name = "frmHareket";
             this.StartPosition = System.Windows.Forms.FormStartPosition.CenterParent;
             this.Text = "Kantar Hareketleri";
-            this.Load += new System.EventHandler(this.frmAraclar_Load);
-            this.Shown += new System.EventHandler(this.frmAraclar_Shown);
-            this.KeyDown += new System.Windows.Forms.KeyEventHandler(this.frmAraclar_KeyDown);
+            this.Load += new System.EventHandler(this.frmHareket_Load);
+            this.Shown += new System.EventHandler(this.frmHareket_Shown);
+            this.KeyDown += new System.Windows.Forms.KeyEventHandler(this.frmHareket_KeyDown);
             this.tableLayoutPanel1.ResumeLayout(false);
             this.tableLayoutPanel1.PerformLayout();
-            ((System.ComponentModel.ISupportInitialize)(this.dgvAraclar)).EndInit();
+            ((System.ComponentModel.ISupportInitialize)(this.dgvHareket)).EndInit();
             ((System.ComponentModel.ISupportInitialize)(this.kantarhareketlistBindingSource)).EndInit();
             ((System.ComponentModel.ISupportInitialize)(this.dsGenel)).EndInit();
             this.flowLayoutPanel1.ResumeLayout(false);
@@ -457,7 +457,7 @@ namespace ElreVio
         #endregion
 
         private System.Windows.Forms.TableLayoutPanel tableLayoutPanel1;
-        private System.Windows.Forms.DataGridView dgvAraclar;
+        private System.Windows.Forms.DataGridView dgvHareket;
         private dsGenel dsGenel;
         private System.Windows.Forms.FlowLayoutPanel flowLayoutPanel1;
         private System.Windows.Forms.Button btnTartim1;

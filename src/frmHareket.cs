@@ -33,7 +33,7 @@ namespace ElreVio
         string mode = null;
         string defaultPlakaText = null;
 
-        private void frmAraclar_Load(object sender, EventArgs e)
+        private void frmHareket_Load(object sender, EventArgs e)
         {
             System.Data.Common.DbConnection objDbConnection = null;
             System.Data.Common.DbCommand objDbCommand = null;
@@ -82,34 +82,34 @@ namespace ElreVio
             try
             {
                 
-                string aa = "select h.*,s.ad as StokIsim,c.ad as FirmaIsim from kantar_hareket h";
-                aa += " left outer join stok s on h.stokId = s.Id";
-                aa += " left outer join cari_hesap c on h.FirmaId = c.Id";
+                string sql = "select h.*,s.ad as StokIsim,c.ad as FirmaIsim from kantar_hareket h";
+                sql += " left outer join stok s on h.stokId = s.Id";
+                sql += " left outer join cari_hesap c on h.FirmaId = c.Id";
                 if (mode.Equals("gunluk")) {
                     // The day filter is half-open: Tarih1 from the picked day at 00:00 up to, but
                     // not including, the next day at 00:00. For day D, a record at D 23:59:59 is
                     // listed, and one at D+1 00:00 falls to the next day.
-                    aa +=" where h.Tarih1 >= "+ dbOperations.getAppropriateParamName("tarih1");
-                    aa +=" and h.Tarih1 < "+ dbOperations.getAppropriateParamName("tarih2");
+                    sql +=" where h.Tarih1 >= "+ dbOperations.getAppropriateParamName("tarih1");
+                    sql +=" and h.Tarih1 < "+ dbOperations.getAppropriateParamName("tarih2");
                 } else {
                     // Outside "gunluk" mode only rows with no Tarih2 are listed, which are the
                     // weighings still waiting for their second weighing.
-                    aa += " where h.Tarih2 is null ";
+                    sql += " where h.Tarih2 is null ";
                 }
                 // This clause starts with "and", so it depends on both branches above having
                 // already opened the where clause.
                 if (!string.IsNullOrEmpty(plaka))
                 {
-                    aa += " and plaka like " + dbOperations.getAppropriateParamName("plaka");
+                    sql += " and plaka like " + dbOperations.getAppropriateParamName("plaka");
                 }
-                aa +=" order by no desc ";
+                sql +=" order by no desc ";
 
 
                 objDbConnection = this.dbOperations.getConnection();
                 
                 adapter = this.dbOperations.getAdapter();
                 objDbCommand = objDbConnection.CreateCommand();
-                objDbCommand.CommandText = aa;
+                objDbCommand.CommandText = sql;
                 if(mode.Equals("gunluk")) {
                     // These parameter names must match the placeholders built with
                     // getAppropriateParamName in the query text. Change both together.
@@ -161,7 +161,7 @@ namespace ElreVio
             {
                 if (e.KeyCode == Keys.Return)
                 {
-                    dgvAraclar_CellDoubleClick(this.dgvAraclar, new DataGridViewCellEventArgs(0,0));
+                    dgvHareket_CellDoubleClick(this.dgvHareket, new DataGridViewCellEventArgs(0,0));
                 }
                 else if (e.KeyCode == Keys.Down)
                 {
@@ -175,7 +175,7 @@ namespace ElreVio
         /// KeyPreview is set, so the form sees these keys before the grid does. F1 to F4 and Delete
         /// match the labels on the buttons.
         /// </summary>
-        private void frmAraclar_KeyDown(object sender, System.Windows.Forms.KeyEventArgs e)
+        private void frmHareket_KeyDown(object sender, System.Windows.Forms.KeyEventArgs e)
         {
             if (e.KeyCode == Keys.F1)
             {
@@ -218,12 +218,12 @@ namespace ElreVio
             }
         }
 
-        private void dgvAraclar_DoubleClick(object sender, EventArgs e)
+        private void dgvHareket_DoubleClick(object sender, EventArgs e)
         {
 
         }
 
-        private void dgvAraclar_CellDoubleClick(object sender, DataGridViewCellEventArgs e)
+        private void dgvHareket_CellDoubleClick(object sender, DataGridViewCellEventArgs e)
         {
             // Negative indexes come from header cells, so double-clicking a header is ignored.
             if (e.RowIndex >= 0 && e.ColumnIndex >= 0)
@@ -249,15 +249,15 @@ namespace ElreVio
                 return plaka;
             }
         }
-        private void dgvAraclar_KeyDown(object sender, KeyEventArgs e)
+        private void dgvHareket_KeyDown(object sender, KeyEventArgs e)
         {
-            if (e.KeyCode == System.Windows.Forms.Keys.Return && this.dgvAraclar.CurrentCell != null)
+            if (e.KeyCode == System.Windows.Forms.Keys.Return && this.dgvHareket.CurrentCell != null)
             {
                 // Enter is routed through the double-click handler with the current cell, so both
                 // behave the same way.
-                this.dgvAraclar_CellDoubleClick(sender, new DataGridViewCellEventArgs(
-                    this.dgvAraclar.CurrentCell.ColumnIndex,
-                    this.dgvAraclar.CurrentCell.RowIndex));
+                this.dgvHareket_CellDoubleClick(sender, new DataGridViewCellEventArgs(
+                    this.dgvHareket.CurrentCell.ColumnIndex,
+                    this.dgvHareket.CurrentCell.RowIndex));
             }
         }
 
@@ -266,14 +266,14 @@ namespace ElreVio
 
         }
 
-        private void frmAraclar_Shown(object sender, EventArgs e)
+        private void frmHareket_Shown(object sender, EventArgs e)
         {
 
         }
 
-        private void btnSil_Click(object sender, EventArgs e)
+        private void btnTartimSabit_Click(object sender, EventArgs e)
         {
-            // This handler is wired to btnTartimSabit. It adds a new DARALI_TARTIM record.
+            // Adds a new DARALI_TARTIM record.
             frmTartim entry = new frmTartim(Constants.KayitTip.ADD, Constants.TartimTip.DARALI_TARTIM, null);
             entry.ShowDialog();
             fillHareket("");
@@ -327,7 +327,7 @@ namespace ElreVio
             }
         }
 
-        private void btnSil_Click_1(object sender, EventArgs e)
+        private void btnSil_Click(object sender, EventArgs e)
         {
             deleteRow();
         }

@@ -29,7 +29,7 @@ namespace ElreVio.Tests
 
         DataGridView Grid
         {
-            get { return Ui.Find<DataGridView>(form, "dgvAraclar"); }
+            get { return Ui.Find<DataGridView>(form, "dgvHareket"); }
         }
 
         string[] Plates()

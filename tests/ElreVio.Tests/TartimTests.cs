@@ -48,7 +48,7 @@ namespace ElreVio.Tests
 
         DataGridView Grid
         {
-            get { return Ui.Find<DataGridView>(form, "dgvAraclar"); }
+            get { return Ui.Find<DataGridView>(form, "dgvHareket"); }
         }
 
         object Column(string sql)
