@@ -29,7 +29,7 @@ namespace ElreVio
             DbConnection cnn = null;
             DbCommand cmd = null;
             DbDataAdapter adp = null;
-            Font hFont = null, bFont = null, fSmallFont = null;
+            Font hFont = null, bFont = null;
             SolidBrush blackBrush = null;
             dsGenel.kantar_hareket_listDataTable dt = new dsGenel.kantar_hareket_listDataTable();
             try
@@ -62,14 +62,12 @@ namespace ElreVio
                 float w = 135f;
                 hFont = new Font("Arial", 10f);
                 bFont = new Font("Arial", 13f, FontStyle.Bold);
-                fSmallFont = new Font("Arial", 7f);
                 blackBrush = new SolidBrush(Color.Black);
-                int count = Convert.ToInt32(Math.Floor((float)e.MarginBounds.Height / (float)hFont.GetHeight(e.Graphics)));
 
                 if (!ayarRow.IsFisBasligi1Null())
                 {
                     y = top + (totalLines * hFont.GetHeight(e.Graphics));
-                    Font bFont1 = new Font("Arial", (float)ayarRow.FisBasligiBoyut1);
+                    Font bFont1 = new Font("Arial", ayarRow.FisBasligiBoyut1);
                     e.Graphics.DrawString(ayarRow.FisBasligi1, bFont1, blackBrush, left + 60, y, new StringFormat());
                     bFont1.Dispose();
                     totalLines++;
@@ -79,7 +77,7 @@ namespace ElreVio
                 {
                     top += 10;
                     y = top + (totalLines * hFont.GetHeight(e.Graphics));
-                    Font bFont1 = new Font("Arial", (float)ayarRow.FisBasligiBoyut2);
+                    Font bFont1 = new Font("Arial", ayarRow.FisBasligiBoyut2);
                     e.Graphics.DrawString(ayarRow.FisBasligi2, bFont1, blackBrush, left + 60, y, new StringFormat());
                     bFont1.Dispose();
                     totalLines++;
@@ -88,7 +86,7 @@ namespace ElreVio
                 {
                     top += 10;
                     y = top + (totalLines * hFont.GetHeight(e.Graphics));
-                    Font bFont1 = new Font("Arial", (float)ayarRow.FisBasligiBoyut3);
+                    Font bFont1 = new Font("Arial", ayarRow.FisBasligiBoyut3);
                     e.Graphics.DrawString(ayarRow.FisBasligi3, bFont1, blackBrush, left + 60, y, new StringFormat());
                     bFont1.Dispose();
                     totalLines++;
@@ -98,7 +96,7 @@ namespace ElreVio
                 {
                     top += 10;
                     y = top + (totalLines * hFont.GetHeight(e.Graphics));
-                    Font bFont1 = new Font("Arial", (float)ayarRow.FisBasligiBoyut4);
+                    Font bFont1 = new Font("Arial", ayarRow.FisBasligiBoyut4);
 
                     e.Graphics.DrawString(ayarRow.FisBasligi4, bFont1, blackBrush, left + 60, y, new StringFormat());
                     bFont1.Dispose();
@@ -128,22 +126,22 @@ namespace ElreVio
 
                 y = top + (totalLines * (hFont.GetHeight(e.Graphics) + 5));
                 e.Graphics.DrawString("Kantar Memuru", hFont, blackBrush, left, y, new StringFormat());
-                e.Graphics.DrawString(row.IsMemurIsimNull() ? "" : row.MemurIsim.ToString(), hFont, blackBrush, left + w, y, new StringFormat());
+                e.Graphics.DrawString(row.IsMemurIsimNull() ? "" : row.MemurIsim, hFont, blackBrush, left + w, y, new StringFormat());
                 totalLines++;
 
                 y = top + (totalLines * (hFont.GetHeight(e.Graphics) + 5));
                 e.Graphics.DrawString("Plaka", hFont, blackBrush, left, y, new StringFormat());
-                e.Graphics.DrawString(row.IsPlakaNull() ? "" : row.Plaka.ToString(), hFont, blackBrush, left + w, y, new StringFormat());
+                e.Graphics.DrawString(row.IsPlakaNull() ? "" : row.Plaka, hFont, blackBrush, left + w, y, new StringFormat());
                 totalLines++;
 
                 y = top + (totalLines * (hFont.GetHeight(e.Graphics) + 5));
                 e.Graphics.DrawString("Stok Adı", hFont, blackBrush, left, y, new StringFormat());
-                e.Graphics.DrawString(row.IsStokIdNull() ? "" : row.StokIsim.ToString(), hFont, blackBrush, left + w, y, new StringFormat());
+                e.Graphics.DrawString(row.IsStokIdNull() ? "" : row.StokIsim, hFont, blackBrush, left + w, y, new StringFormat());
                 totalLines++;
 
                 y = top + (totalLines * (hFont.GetHeight(e.Graphics) + 5));
                 e.Graphics.DrawString("Firma Adı", hFont, blackBrush, left, y, new StringFormat());
-                e.Graphics.DrawString(row.IsFirmaIdNull() ? "" : row.FirmaIsim.ToString(), hFont, blackBrush, left + w, y, new StringFormat());
+                e.Graphics.DrawString(row.IsFirmaIdNull() ? "" : row.FirmaIsim, hFont, blackBrush, left + w, y, new StringFormat());
                 totalLines++;
 
                 for (int i = 1; i <= 8; i++)
@@ -184,14 +182,14 @@ namespace ElreVio
                 top+=15;
                 if (!ayarRow.IsDipNot1Null())
                 {
-                    Font f1 = new Font("Arial", (float)ayarRow.DipNotBoyut1);
+                    Font f1 = new Font("Arial", ayarRow.DipNotBoyut1);
                     e.Graphics.DrawString(ayarRow.DipNot1, f1, blackBrush, left, y, new StringFormat());
                     f1.Dispose();
                     totalLines ++;
                 }
                 if (!ayarRow.IsDipNot2Null())
                 {
-                    Font f2 = new Font("Arial", (float)ayarRow.DipNotBoyut2);
+                    Font f2 = new Font("Arial", ayarRow.DipNotBoyut2);
                     y = top + (totalLines * (hFont.GetHeight(e.Graphics) + 5));
                     e.Graphics.DrawString(ayarRow.DipNot2, f2, blackBrush, left, y, new StringFormat());
                     f2.Dispose();
@@ -212,7 +210,6 @@ namespace ElreVio
                     if (blackBrush != null) blackBrush.Dispose();
                     if (hFont != null) hFont.Dispose();
                     if (bFont != null) bFont.Dispose();
-                    if (fSmallFont != null) fSmallFont.Dispose();
                 }
                 catch { }
             }
@@ -221,11 +218,10 @@ namespace ElreVio
         public static void doReverseLineFeed(string printerName, int n)
         {
             char ESC = (char)27;
-            char j = 'j';
-            char newLine = (char)n;
+            char amount = (char)n;
             RawPrinterHelper.SendStringToPrinter(printerName, ESC.ToString());
-            RawPrinterHelper.SendStringToPrinter(printerName, j.ToString());
-            RawPrinterHelper.SendStringToPrinter(printerName, newLine.ToString());
+            RawPrinterHelper.SendStringToPrinter(printerName, "j");
+            RawPrinterHelper.SendStringToPrinter(printerName, amount.ToString());
         }
 
         public static void doLineFeed(string printerName, int n)

@@ -210,7 +210,7 @@ namespace ElreVio
             DataRowView drView = (DataRowView)kantarhareketlistBindingSource.Current;
             if (drView != null && drView.Row != null)
             {
-                dsGenel.kantar_hareket_listRow row = (dsGenel.kantar_hareket_listRow)drView.Row as dsGenel.kantar_hareket_listRow;
+                dsGenel.kantar_hareket_listRow row = drView.Row as dsGenel.kantar_hareket_listRow;
                     
                 frmTartim entry = new frmTartim(Constants.KayitTip.EDIT, Constants.TartimTip.ILK_TARTIM,row.Id);
                 entry.ShowDialog();
@@ -291,7 +291,7 @@ namespace ElreVio
 
                 DataRowView drView = (DataRowView)kantarhareketlistBindingSource.Current;
                 if (drView == null || drView.Row == null) return;
-                dsGenel.kantar_hareket_listRow row = (dsGenel.kantar_hareket_listRow)drView.Row as dsGenel.kantar_hareket_listRow;
+                dsGenel.kantar_hareket_listRow row = drView.Row as dsGenel.kantar_hareket_listRow;
                 int id = row.Id;
                 
                 // Button2 (No) is the default, so Enter at this prompt keeps the record. Only an
@@ -339,7 +339,7 @@ namespace ElreVio
                 DataRowView drView = (DataRowView)kantarhareketlistBindingSource.Current;
                 if (drView != null && drView.Row != null)
                 {
-                    dsGenel.kantar_hareket_listRow row = (dsGenel.kantar_hareket_listRow)drView.Row as dsGenel.kantar_hareket_listRow;
+                    dsGenel.kantar_hareket_listRow row = drView.Row as dsGenel.kantar_hareket_listRow;
                     // ayarlar[0] throws when the settings table is empty, so printing needs at
                     // least one ayarlar row.
                     Constants.PrintTartim(logger, dbOperations, 1,row.No, this.dsGenel.ayarlar[0],e);
@@ -357,7 +357,7 @@ namespace ElreVio
             DataRowView drView = (DataRowView)kantarhareketlistBindingSource.Current;
             if (drView != null && drView.Row != null)
             {
-                dsGenel.kantar_hareket_listRow row = (dsGenel.kantar_hareket_listRow)drView.Row as dsGenel.kantar_hareket_listRow;
+                dsGenel.kantar_hareket_listRow row = drView.Row as dsGenel.kantar_hareket_listRow;
                     
                 // The second weighing edits the selected row by Id, using SON_TARTIM instead of
                 // ILK_TARTIM.
