@@ -342,7 +342,7 @@ namespace ElreVio
                     dsGenel.kantar_hareket_listRow row = drView.Row as dsGenel.kantar_hareket_listRow;
                     // ayarlar[0] throws when the settings table is empty, so printing needs at
                     // least one ayarlar row.
-                    Constants.PrintTartim(logger, dbOperations, 1,row.No, this.dsGenel.ayarlar[0],e);
+                    Constants.PrintTartim(logger, dbOperations, frmTartim.KANTAR_ID,row.No, this.dsGenel.ayarlar[0],e);
                 }
             }
             catch (Exception ex)

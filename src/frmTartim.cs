@@ -16,9 +16,9 @@ namespace ElreVio
     public class frmTartim : Form
     {
         /// <summary>
-        /// The weighbridge that new weighings belong to; frmHareket prints the slips of kantar 1.
+        /// The weighbridge that new weighings belong to, whose slips frmHareket prints.
         /// </summary>
-        private const int KANTAR_ID = 1;
+        public const int KANTAR_ID = 1;
 
         private TableLayoutPanel tableLayoutPanel1;
         private Label lblPlaka;
